@@ -1,0 +1,12 @@
+namespace Rendario.Applications.Perseus.Plugin.XT.Manager
+{
+    using Rendario.Applications.Perseus.Plugin.Interfaces;
+
+    /// <summary>
+    /// Acquires preview images on the microscope. Only its construction is part of this plug-in here.
+    /// </summary>
+    public class XtPreviewJobEngine
+    {
+        public XtPreviewJobEngine(IXtMicroscopeManager microscopeManager, XtAppSettings settings, IServiceFactory serviceFactory) { }
+    }
+}
