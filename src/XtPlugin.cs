@@ -201,6 +201,7 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
             if (withUi)
             {
                 InitializeUi(xtTileLayerManager, this);
+                pluginList.Add(new PluginTestSequence(this, serviceFactory));
             }
         }
 
@@ -287,6 +288,9 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
                 {
                     DataContext = pluginPanelViewModel
                 }, this.PluginGuid));
+            microscopeControlsViewModel = new XtMicroscopeControlsViewModel();
+            uiService.AddControl(new MicroscopeControlPlugin(
+                new XtMicroscopeControlsView() { DataContext = microscopeControlsViewModel }, this.PluginGuid));
 
             // add TileSetTemplates control
             uiService.AddControl(new TileSetTemplateControlPlugin(xtMicroscopeManager, serviceFactory));
