@@ -388,6 +388,9 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
             // Unsubscribed so that a closed plugin no longer rebuilds view models on selection
             // changes.
             this.selectionService.CurrentLayerChanged -= this.selectionService_CurrentLayerChanged;
+
+            // A closed plugin no longer hooks up the layers of a project loaded later.
+            this.applicationService.CurrentProjectChanged -= this.CurrentProjectChanged;
         }
 
         public XtMicroscopeControlsViewModel MicroscopeControlsViewModel { get { return microscopeControlsViewModel; } }
