@@ -359,21 +359,21 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
                 // Other layers are skipped.
                 if (layer is ITileLayer && tileLayerDataCache.GetParameters(layer) != null)
                 {
-                    var tilelayer = layer as ITileLayer;
-                    var acquistionParameters = tileLayerDataCache.GetParameters(tilelayer);
-                    HookupAcquisitionParametersChanged(tilelayer, acquistionParameters);
+                    var tileLayer = layer as ITileLayer;
+                    var acquisitionParameters = tileLayerDataCache.GetParameters(tileLayer);
+                    HookupAcquisitionParametersChanged(tileLayer, acquisitionParameters);
                 }
             }
         }
 
-        private void HookupAcquisitionParametersChanged(ITileLayer tilelayer, XtAcquisitionParameters acquisitionParameters)
+        private void HookupAcquisitionParametersChanged(ITileLayer tileLayer, XtAcquisitionParameters acquisitionParameters)
         {
             // Each call adds another anonymous handler that cannot be removed. Calling it twice
             // for one layer makes that layer's change event fire twice.
             acquisitionParameters.PropertyChanged += (sender, args) =>
             {
                 // notify "parameters of this layer changed" event
-                tilelayer.AcquistionParameterChanged?.Invoke(tilelayer, EventArgs.Empty);
+                tileLayer.AcquistionParameterChanged?.Invoke(tileLayer, EventArgs.Empty);
             };
         }
 
