@@ -128,12 +128,11 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
                 xtMicroscopeManager = new XtMicroscopeManager(serviceFactory, xtAppSettings, this, tileLayerDataCache);
                 pluginList.Add(xtMicroscopeManager);
 
-                XtNavCamAcquisitionJobEngine navCamAcqJobEngine;
                 // navCamMgr is only assigned when the nav cam is available. Otherwise it stays
                 // null and the toolbar and main menu view models get null.
                 if (xtMicroscopeManager.NavCamAvailable)
                 {
-                    navCamAcqJobEngine = new XtNavCamAcquisitionJobEngine(xtMicroscopeManager, xtAppSettings, serviceFactory);
+                    var navCamAcqJobEngine = new XtNavCamAcquisitionJobEngine(xtMicroscopeManager, xtAppSettings, serviceFactory);
                     pluginList.Add(navCamAcqJobEngine);
 
                     navCamMgr = new XtNavCamManager(serviceFactory.GetService<IImageDataService>(),
@@ -150,7 +149,7 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
 
                 // This watcher is kept neither in pluginList nor in a field, so GetService cannot
                 // return it.
-                SleepModeWatcher sleepModeWatcher = new SleepModeWatcher(serviceFactory.GetService<Rendario.Applications.Perseus.Base.Interfaces.IJobDirector>(), xtMicroscopeManager, xtAppSettings);
+                new SleepModeWatcher(serviceFactory.GetService<Rendario.Applications.Perseus.Base.Interfaces.IJobDirector>(), xtMicroscopeManager, xtAppSettings);
                 pluginList.Add(new XtTileAcquisitionJobEngine(serviceFactory, xtMicroscopeManager, xtTileLayerManager, xtAppSettings, this, tileLayerDataCache));
                 pluginList.Add(new XtPreviewJobEngine(xtMicroscopeManager, xtAppSettings, serviceFactory));
                 pluginList.Add(new XtHolderAlignService(xtMicroscopeManager, serviceFactory, this));
