@@ -267,8 +267,8 @@ namespace Rendario.Applications.Perseus.Plugin.XT.Plugin
             // separate toolbar control below. A WPF element can only have one parent.
             acquireButton = tileLayerToolbar.AcquireButton;
             gdiButton = tileLayerToolbar.GdiButton;
-            ((acquireButton.Parent) as Panel).Children.Remove(acquireButton);
-            ((gdiButton.Parent) as Panel).Children.Remove(gdiButton);
+            (acquireButton.Parent as Panel).Children.Remove(acquireButton);
+            (gdiButton.Parent as Panel).Children.Remove(gdiButton);
 
             // add Basic Settings control
             tileSetControl = new TileSetControl();
